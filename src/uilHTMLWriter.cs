@@ -53,9 +53,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
     public void AddThirdTitle(string a_text)
     {
       m_iChapterLv3++;
-      // Anchor ids join the counters with no separator, so 1.12.3 and 11.2.3 both give "lv1123";
-      // this stays unique only while counters stay below ten.
-      AppendLine("<h5 id=\"lv" + m_iChapterLv1.ToString() + m_iChapterLv2.ToString() + m_iChapterLv3.ToString() + "\">" + m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + "." + m_iChapterLv3.ToString() + ". " + a_text + "</h5>");
+      AppendLine("<h5 id=\"lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + "_" + m_iChapterLv3.ToString() + "\">" + m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + "." + m_iChapterLv3.ToString() + ". " + a_text + "</h5>");
     }
 
     /// <summary>
@@ -65,7 +63,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
     public void AddCommandCategoryTitle(string a_sText, int a_iColumns)
     {
       m_iChapterLv2++;
-      AppendLine("<tr class=\"th2\" id=\"lv" + m_iChapterLv1.ToString() + m_iChapterLv2.ToString() + "\"><th colspan=\"" + a_iColumns.ToString() + "\"><div>" + a_sText + "</div></th></tr>");
+      AppendLine("<tr class=\"th2\" id=\"lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + "\"><th colspan=\"" + a_iColumns.ToString() + "\"><div>" + a_sText + "</div></th></tr>");
     }
 
     public void AddSecondTitle(string a_text)
@@ -74,7 +72,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       // this heading.
       m_iChapterLv3 = 0;
       m_iChapterLv2++;
-      AppendLine("<h4 id=\"lv" + m_iChapterLv1.ToString() + m_iChapterLv2.ToString() + "\">" + m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + ". " + a_text + "</h4>");
+      AppendLine("<h4 id=\"lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + "\">" + m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + ". " + a_text + "</h4>");
     }
 
     public void AddFirstTitle(string a_text)
@@ -256,10 +254,10 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       {
         // Any level other than 2 is treated as level 3.
         m_iChapterLv3++;
-        a_address = m_iChapterLv3.ToString();
+        a_address = "_" + m_iChapterLv3.ToString();
         a_numt = "." + m_iChapterLv3.ToString() + ". ";
       }
-      AddContentsText("#lv" + m_iChapterLv1.ToString() + m_iChapterLv2.ToString() + a_address, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id), m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + a_numt);
+      AddContentsText("#lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + a_address, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id), m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + a_numt);
     }
 
     /// <summary>
@@ -268,7 +266,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
     public void AddContentsLine(string a_sTitle)
     {
       m_iChapterLv3++;
-      AddContentsText("#lv" + m_iChapterLv1.ToString() + m_iChapterLv2.ToString() + m_iChapterLv3.ToString(), a_sTitle, m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + "." + m_iChapterLv3.ToString() + ". ");
+      AddContentsText("#lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + "_" + m_iChapterLv3.ToString(), a_sTitle, m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + "." + m_iChapterLv3.ToString() + ". ");
     }
 
     /// <summary>
@@ -292,7 +290,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       {
         m_iChapterLv2++;
         m_iChapterLv3 = 0;
-        a_address = m_iChapterLv2.ToString();
+        a_address = "_" + m_iChapterLv2.ToString();
         a_numt = "." + m_iChapterLv2.ToString() + ". ";
       }
       Append("<li>" + m_iChapterLv1.ToString() + a_numt);
