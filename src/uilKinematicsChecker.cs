@@ -73,8 +73,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
           m_warnings.Add(uilMessageList.GetMessage("D1010", D.s71574000));
 
       // Return values 1 to 3 each map to a different warning; any other value means no problem.
-      int iLinearAxesTest = CheckLinearAxes();
-      switch (iLinearAxesTest)
+      switch (CheckLinearAxes())
       {
         case 1:
           m_warnings.Add(uilMessageList.GetMessage("D1005"));
