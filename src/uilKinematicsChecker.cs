@@ -14,18 +14,18 @@ namespace Veltelio.Postprocessor.Dom.UILogic
 
     public List<uilMessage> Warnings { get { return m_warnings; } }
 
-    private void CheckDirection(Fundamental.IPoint3D a_direction, object a_refference)
+    private void CheckDirection(Fundamental.IPoint3D a_direction, object a_reference)
     {
       if (!CheckDirection(a_direction))
-        m_warnings.Add(uilMessageList.GetMessage("D1001", a_refference));
+        m_warnings.Add(uilMessageList.GetMessage("D1001", a_reference));
     }
 
-    private void CheckLimits(double a_min, double a_home, double a_max, object a_refference)
+    private void CheckLimits(double a_min, double a_home, double a_max, object a_reference)
     {
       if (!CheckLimitMin(a_min, a_home))
-        m_warnings.Add(uilMessageList.GetMessage("D1003", a_refference, a_home, a_min));
+        m_warnings.Add(uilMessageList.GetMessage("D1003", a_reference, a_home, a_min));
       if (!CheckLimitMax(a_max, a_home))
-        m_warnings.Add(uilMessageList.GetMessage("D1002", a_refference, a_home, a_max));
+        m_warnings.Add(uilMessageList.GetMessage("D1002", a_reference, a_home, a_max));
     }
 
     public override bool VisitKinematicChainHeadStart(IKinematicChainHeadRO a_obj)
