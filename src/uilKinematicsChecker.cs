@@ -1,6 +1,6 @@
 using Veltelio.Postprocessor.Dom.Kinematics;
 using System.Collections.Generic;
-using D = Veltelio.Postprocessor.CommonResources.Properties.Strings;
+using Veltelio.Postprocessor.CommonResources.Properties;
 
 namespace Veltelio.Postprocessor.Dom.UILogic
 {
@@ -30,7 +30,7 @@ namespace Veltelio.Postprocessor.Dom.UILogic
 
     public override bool VisitKinematicChainHeadStart(IKinematicChainHeadRO a_obj)
     {
-      CheckDirection(a_obj.AttachPoint.Direction, D.s71574000);
+      CheckDirection(a_obj.AttachPoint.Direction, Strings.s71574000);
       // The head direction is stored for the orientation checks done at the end of the walk.
       m_headVector = a_obj.AttachPoint.Direction;
       return true;
@@ -67,10 +67,10 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       // An orthogonality test is meaningless for a zero orientation, so only one of these two
       // warnings is ever raised.
       if (IsOrientationZero(a_obj))
-        m_warnings.Add(uilMessageList.GetMessage("D1009", D.s71574000));
+        m_warnings.Add(uilMessageList.GetMessage("D1009", Strings.s71574000));
       else
         if (!IsOrientationOrthogonalToDirection(a_obj))
-          m_warnings.Add(uilMessageList.GetMessage("D1010", D.s71574000));
+          m_warnings.Add(uilMessageList.GetMessage("D1010", Strings.s71574000));
 
       // Return values 1 to 3 each map to a different warning; any other value means no problem.
       switch (CheckLinearAxes())
