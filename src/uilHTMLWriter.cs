@@ -226,9 +226,9 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       m_iChapterLv3 = 0;
     }
 
-    public void AddContentsText(string a_address, string a_text, string a_numt)
+    public void AddContentsText(string a_address, string a_text, string a_number)
     {
-      Append("<li>" + a_numt);
+      Append("<li>" + a_number);
       AddLink(a_address, a_text);
       AppendLine("</li>");
     }
@@ -239,25 +239,25 @@ namespace Veltelio.Postprocessor.Dom.UILogic
       // the line and leaves the counters untouched.
       if (m_settings.ContainsKey(a_id) && !m_settings[a_id].Value)
         return;
-      string a_address;
-      string a_numt;
+      string sAddress;
+      string sNumber;
       if (a_level == 2)
       {
         m_iChapterLv2++;
         m_iChapterLv3 = 0;
         // Level-2 entries link to "#lv" plus the first two counters, matching the ids from
         // AddSecondTitle.
-        a_address = "";
-        a_numt = ". ";
+        sAddress = "";
+        sNumber = ". ";
       }
       else
       {
         // Any level other than 2 is treated as level 3.
         m_iChapterLv3++;
-        a_address = "_" + m_iChapterLv3.ToString();
-        a_numt = "." + m_iChapterLv3.ToString() + ". ";
+        sAddress = "_" + m_iChapterLv3.ToString();
+        sNumber = "." + m_iChapterLv3.ToString() + ". ";
       }
-      AddContentsText("#lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + a_address, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id), m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + a_numt);
+      AddContentsText("#lv" + m_iChapterLv1.ToString() + "_" + m_iChapterLv2.ToString() + sAddress, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id), m_iChapterLv1.ToString() + "." + m_iChapterLv2.ToString() + sNumber);
     }
 
     /// <summary>
@@ -275,26 +275,26 @@ namespace Veltelio.Postprocessor.Dom.UILogic
     /// </summary>
     public void AddContentsTitle(eReportSettings a_id, int a_level)
     {
-      string a_address;
-      string a_numt;
+      string sAddress;
+      string sNumber;
       if (a_level == 1)
       {
         m_iChapterLv1++;
         // Unlike AddFirstTitle, only the second level is reset here; the third is reset when a
         // level-2 entry follows.
         m_iChapterLv2 = 0;
-        a_address = "";
-        a_numt = ". ";
+        sAddress = "";
+        sNumber = ". ";
       }
       else
       {
         m_iChapterLv2++;
         m_iChapterLv3 = 0;
-        a_address = "_" + m_iChapterLv2.ToString();
-        a_numt = "." + m_iChapterLv2.ToString() + ". ";
+        sAddress = "_" + m_iChapterLv2.ToString();
+        sNumber = "." + m_iChapterLv2.ToString() + ". ";
       }
-      Append("<li>" + m_iChapterLv1.ToString() + a_numt);
-      AddLink("#lv" + m_iChapterLv1.ToString() + a_address, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id));
+      Append("<li>" + m_iChapterLv1.ToString() + sNumber);
+      AddLink("#lv" + m_iChapterLv1.ToString() + sAddress, domEnumConverterBase<DescriptionLocalisedAttribute>.GetString(typeof(eReportSettings), a_id));
       AppendLine("<ul>");
     }
 
